@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CollisionGround : MonoBehaviour 
+{
+	public Transform main;
+
+	public  void Start () 
+	{
+		main = GameObject.Find("Player").transform;
+	}
+	
+	
+	public  void OnTriggerEnter ( Collider  other  ) 
+	{
+	bool ck = true;
+		if (other.tag == "Player" && Controller.isDead == ck)
+		{
+			// DontRequireReceiver means no error is raised if Player has no Grounded method.
+			GameObject.Find("Player").SendMessage("Grounded", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

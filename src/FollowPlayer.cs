@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FollowPlayer : MonoBehaviour 
+{
+	public Transform main;
+
+	public  void Start () 
+	{
+		main = GameObject.Find("Player").transform;
+	
+	}
+	
+	
+	public  void Update () 
+	{
+		{
+			var tempVar387 = transform.position;
+			// Only x tracks the player; y and z keep their scene values.
+			tempVar387. x = main.transform.position. x;
+			transform.position = tempVar387;
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class RoadBlocksEmitterAAA : MonoBehaviour 
+{
+	public GameObject[] vehicles;
+	public float interval = 1f;
+	
+	
+	public IEnumerator Start ()
+	{
+		interval = Random.Range(1.5f, 1.5f);
+		yield return new WaitForSeconds(interval);
+		Emitter();
+	}
+	
+	
+	public void Emitter ()
+	{
+	bool ck = true;
+		if (Controller.playerCrashed == false && Controller.fuel == ck && Controller.canPlay == ck)
+		{
+			// Integer Random.Range excludes the max, so indexes run 0 to 19 and vehicles needs at
+			// least 20 entries.
+			var objectA =(GameObject) Instantiate(vehicles[Random.Range(0,20)]);
+			{
+				var tempVar388 = objectA.transform.position;
+				tempVar388. x = transform.position. x;
+				objectA.transform.position = tempVar388;
+			}
+		}
+		
+		// Restarting Start loops forever: wait 1.5 s, try to spawn, repeat, even when the checks
+		// fail.
+		StartCoroutine(Start());
+	}
+}
