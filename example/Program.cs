@@ -20,6 +20,8 @@ public static class Program
 	{
 		Host.scenes["Boot"] = Boot;
 		Host.scenes["MenuMain"] = MenuMain;
+		Host.scenes["City01"] = City;
+		Host.scenes["City02"] = City;
 		Host.Open("Boot");
 	}
 
@@ -111,5 +113,33 @@ public static class Program
 		Button("ButtonCity01", 0.3f, 0.3f).AddComponent<ButtonCity01>().backGroundLoading = loading;
 		Button("ButtonCity02", 0.7f, 0.3f).AddComponent<ButtonCity02>().backGroundLoading = loading;
 		Put("ButtonFreeGame", 0.5f, 0.9f);
+	}
+
+	/// <summary>A city ride: the player, the camera, the emitter with its 20 vehicles, road and ground.</summary>
+	static void City()
+	{
+		var player = Put("Player");
+		player.tag = "Player";
+		player.AddComponent<Player>();
+		player.AddComponent<Collider>();
+		Put("Main Camera", 0, 2).AddComponent<FollowPlayer>();
+		var emitter = Put("RoadBlocksEmitter", 10);
+		emitter.AddComponent<RoadBlocksEmitterHolderAAA>();
+		var vehicles = emitter.AddComponent<RoadBlocksEmitterAAA>().vehicles = new GameObject[20];
+		for (var i = 0; i < vehicles.Length; i++)
+		{
+			// Prefabs in the player's lane.
+			vehicles[i] = new GameObject($"Vehicle{i + 1:00}");
+			vehicles[i].AddComponent<Collision>();
+			vehicles[i].AddComponent<Collider>();
+		}
+		for (var x = 0; x < 40; x += 10)
+		{
+			Put("Road", x, -1).AddComponent<DestroyHolder>();
+		}
+		// Out of the riding player's reach.
+		var ground = Put("Ground", 0, -3);
+		ground.AddComponent<CollisionGround>();
+		ground.AddComponent<Collider>();
 	}
 }
