@@ -261,11 +261,11 @@ public class ButtonBuy : MonoBehaviour
 			PlayerPrefs.SetInt("Moto04", Controller.moto04);
 			PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 			audio.Play();
-			
-			if (Controller.moto == 4 && Controller.totalMoney <= Controller.moto04Price && Controller.moto04 == 0  && GameObject.Find("question") == null)
-			{
+		}
+		
+		if (Controller.moto == 4 && Controller.totalMoney <= Controller.moto04Price && Controller.moto04 == 0  && GameObject.Find("question") == null)
+		{
 			Instantiate(question);
-			}
 		}
 		
 		if (Controller.moto == 5 && Controller.totalMoney >= Controller.moto05Price)
