@@ -11,121 +11,109 @@ public class ButtonBuy : MonoBehaviour
 		// 1 leaves it where it was.
 		if (Controller.moto == 1 && Controller.moto01 == 1)
 		{
-			var buyPosition = 2;
 			{
-				var tempVar398 = transform.position;
-				tempVar398. x = buyPosition;
-				transform.position = tempVar398;
+				var position = transform.position;
+				position.x = 2;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 1 && Controller.moto01 == 0)
 		{
-			var buyPosition0 = 0.74f;
 			{
-				var tempVar399 = transform.position;
-				tempVar399. x = buyPosition0;
-				transform.position = tempVar399;
+				var position = transform.position;
+				position.x = 0.74f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 2 && Controller.moto02 == 1)
 		{
-			var buyPosition1 = 2;
 			{
-				var tempVar400 = transform.position;
-				tempVar400. x = buyPosition1;
-				transform.position = tempVar400;
+				var position = transform.position;
+				position.x = 2;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 2 && Controller.moto02 == 0)
 		{
-			var buyPosition2 = 0.74f;
 			{
-				var tempVar401 = transform.position;
-				tempVar401. x = buyPosition2;
-				transform.position = tempVar401;
+				var position = transform.position;
+				position.x = 0.74f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 3 && Controller.moto03 == 1)
 		{
-			var buyPosition3 = 2;
 			{
-				var tempVar402 = transform.position;
-				tempVar402. x = buyPosition3;
-				transform.position = tempVar402;
+				var position = transform.position;
+				position.x = 2;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 3 && Controller.moto03 == 0)
 		{
-			var buyPosition4 = 0.74f;
 			{
-				var tempVar403 = transform.position;
-				tempVar403. x = buyPosition4;
-				transform.position = tempVar403;
+				var position = transform.position;
+				position.x = 0.74f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 4 && Controller.moto04 == 1)
 		{
-			var buyPosition5 = 2;
 			{
-				var tempVar404 = transform.position;
-				tempVar404. x = buyPosition5;
-				transform.position = tempVar404;
+				var position = transform.position;
+				position.x = 2;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 4 && Controller.moto04 == 0)
 		{
-			var buyPosition6 = 0.74f;
 			{
-				var tempVar405 = transform.position;
-				tempVar405. x = buyPosition6;
-				transform.position = tempVar405;
+				var position = transform.position;
+				position.x = 0.74f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 5 && Controller.moto05 == 1)
 		{
-			var buyPosition7 = 2;
 			{
-				var tempVar406 = transform.position;
-				tempVar406. x = buyPosition7;
-				transform.position = tempVar406;
+				var position = transform.position;
+				position.x = 2;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 5 && Controller.moto05 == 0)
 		{
-			var buyPosition8 = 0.74f;
 			{
-				var tempVar407 = transform.position;
-				tempVar407. x = buyPosition8;
-				transform.position = tempVar407;
+				var position = transform.position;
+				position.x = 0.74f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 6 && Controller.moto06 == 1)
 		{
-			var buyPosition9 = 2;
 			{
-				var tempVar408 = transform.position;
-				tempVar408. x = buyPosition9;
-				transform.position = tempVar408;
+				var position = transform.position;
+				position.x = 2;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 6 && Controller.moto06 == 0)
 		{
-			var buyPosition10 = 0.74f;
 			{
-				var tempVar409 = transform.position;
-				tempVar409. x = buyPosition10;
-				transform.position = tempVar409;
+				var position = transform.position;
+				position.x = 0.74f;
+				transform.position = position;
 			}
 		}
 		

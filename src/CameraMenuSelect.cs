@@ -20,21 +20,19 @@ public class CameraMenuSelect : MonoBehaviour
 		// Slides toward the target's x at 2 units per second in either direction.
 		if (transform.position.x <target.transform.position.x)
 		{
-			var transformPosition = transform.position.x + 2 * Time.deltaTime;
 			{
-				var tempVar390 = transform.position;
-				tempVar390. x = transformPosition;
-				transform.position = tempVar390;
+				var position = transform.position;
+				position.x = transform.position.x + 2 * Time.deltaTime;
+				transform.position = position;
 			}
 		}
 		
 		if (transform.position.x > target.transform.position.x)
 		{
-			var transformPosition0 = transform.position.x - 2 * Time.deltaTime;
 			{
-				var tempVar391 = transform.position;
-				tempVar391. x = transformPosition0;
-				transform.position = tempVar391;
+				var position = transform.position;
+				position.x = transform.position.x - 2 * Time.deltaTime;
+				transform.position = position;
 			}
 		}
 		

@@ -19,62 +19,56 @@ public class CameraTarget : MonoBehaviour
 	{
 		if (Controller.moto == 1)
 		{
-			var moto01Position = moto01.transform.position.x + 0.4f;
 			{
-				var tempVar392 = transform.position;
-				tempVar392. x = moto01Position;
-				transform.position = tempVar392;
+				var position = transform.position;
+				position.x = moto01.transform.position.x + 0.4f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 2)
 		{
-			var moto02Position = moto02.transform.position.x + 0.4f;
 			{
-				var tempVar393 = transform.position;
-				tempVar393. x = moto02Position;
-				transform.position = tempVar393;
+				var position = transform.position;
+				position.x = moto02.transform.position.x + 0.4f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 3)
 		{
-			var moto03Position = moto03.transform.position.x + 0.4f;
 			{
-				var tempVar394 = transform.position;
-				tempVar394. x = moto03Position;
-				transform.position = tempVar394;
+				var position = transform.position;
+				position.x = moto03.transform.position.x + 0.4f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 4)
 		{
-			var moto04Position = moto04.transform.position.x + 0.4f;
 			{
-				var tempVar395 = transform.position;
-				tempVar395. x = moto04Position;
-				transform.position = tempVar395;
+				var position = transform.position;
+				position.x = moto04.transform.position.x + 0.4f;
+				transform.position = position;
 			}
 		}
 		
 		if (Controller.moto == 5)
 		{
-			var moto05Position = moto05.transform.position.x + 0.4f;
 			{
-				var tempVar396 = transform.position;
-				tempVar396. x = moto05Position;
-				transform.position = tempVar396;
+				var position = transform.position;
+				position.x = moto05.transform.position.x + 0.4f;
+				transform.position = position;
 			}
 		}
 		
 		
 		if (Controller.moto == 6)
 		{
-			var moto06Position = moto06.transform.position.x + 0.4f;
 			{
-				var tempVar397 = transform.position;
-				tempVar397. x = moto06Position;
-				transform.position = tempVar397;
+				var position = transform.position;
+				position.x = moto06.transform.position.x + 0.4f;
+				transform.position = position;
 			}
 		}
 		

@@ -15,10 +15,10 @@ public class FollowPlayer : MonoBehaviour
 	public  void Update () 
 	{
 		{
-			var tempVar387 = transform.position;
+			var position = transform.position;
 			// Only x tracks the player; y and z keep their scene values.
-			tempVar387. x = main.transform.position. x;
-			transform.position = tempVar387;
+			position.x = main.transform.position.x;
+			transform.position = position;
 		}
 	}
 }

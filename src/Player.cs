@@ -16,9 +16,9 @@ public class Player : MonoBehaviour
 		// Rides along x at Controller.speed while playing and alive.
 		if (Controller.canPlay == true && Controller.isDead == false)
 		{
-			var tempVar = transform.position;
-			tempVar. x = transform.position.x + Controller.speed * Time.deltaTime;
-			transform.position = tempVar;
+			var position = transform.position;
+			position.x = transform.position.x + Controller.speed * Time.deltaTime;
+			transform.position = position;
 		}
 	}
 	

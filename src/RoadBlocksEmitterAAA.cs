@@ -23,11 +23,11 @@ public class RoadBlocksEmitterAAA : MonoBehaviour
 		{
 			// Integer Random.Range excludes the max, so indexes run 0 to 19 and vehicles needs at
 			// least 20 entries.
-			var objectA =(GameObject) Instantiate(vehicles[Random.Range(0,20)]);
+			var vehicle = (GameObject) Instantiate(vehicles[Random.Range(0,20)]);
 			{
-				var tempVar388 = objectA.transform.position;
-				tempVar388. x = transform.position. x;
-				objectA.transform.position = tempVar388;
+				var position = vehicle.transform.position;
+				position.x = transform.position.x;
+				vehicle.transform.position = position;
 			}
 		}
 		

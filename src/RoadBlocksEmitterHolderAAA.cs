@@ -14,10 +14,10 @@ public class RoadBlocksEmitterHolderAAA : MonoBehaviour
 	public  void Update () 
 	{
 		{
-			var tempVar389 = transform.position;
+			var position = transform.position;
 			// Keeps the spawner 10 units ahead of the player on x.
-			tempVar389. x =  main.transform.position. x + 10;
-			transform.position = tempVar389;
+			position.x = main.transform.position.x + 10;
+			transform.position = position;
 		}
 	}
 }
