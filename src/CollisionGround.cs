@@ -13,8 +13,7 @@ public class CollisionGround : MonoBehaviour
 	
 	public  void OnTriggerEnter ( Collider  other  ) 
 	{
-	bool ck = true;
-		if (other.tag == "Player" && Controller.isDead == ck)
+		if (other.tag == "Player" && Controller.isDead == true)
 		{
 			// DontRequireReceiver means no error is raised if Player has no Grounded method.
 			GameObject.Find("Player").SendMessage("Grounded", SendMessageOptions.DontRequireReceiver);

@@ -103,8 +103,7 @@ public class Controller : MonoBehaviour
 	
 	public  void Update () 
 	{
-	bool ck = true;
-		if ( canPlay == ck && isPaused == false)
+		if ( canPlay == true && isPaused == false)
 		{
 		}
 	}

@@ -18,8 +18,7 @@ public class RoadBlocksEmitterAAA : MonoBehaviour
 	
 	public void Emitter ()
 	{
-	bool ck = true;
-		if (Controller.playerCrashed == false && Controller.fuel == ck && Controller.canPlay == ck)
+		if (Controller.playerCrashed == false && Controller.fuel == true && Controller.canPlay == true)
 		{
 			// Integer Random.Range excludes the max, so indexes run 0 to 19 and vehicles needs at
 			// least 20 entries.
