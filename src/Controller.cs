@@ -111,7 +111,7 @@ public class Controller : MonoBehaviour
 	
 	public  void Pitch () 
 	{
-		(GetComponent(typeof(AudioSource)) as AudioSource).pitch = 1;
+		audio.pitch = 1;
 	}
 	
 	
@@ -121,7 +121,7 @@ public class Controller : MonoBehaviour
 		// 1.16. Pitch() resets it to 1.
 		if ( speed <= 20)
 		{
-			(GetComponent(typeof(AudioSource)) as AudioSource).pitch  = (GetComponent(typeof(AudioSource)) as AudioSource).pitch  + 0.016f;
+			audio.pitch = audio.pitch + 0.016f;
 		}
 	}
 	
