@@ -83,8 +83,7 @@ public class Controller : MonoBehaviour
 		
 		// Kept across scene loads, so its AudioSource and coroutines keep running in later scenes.
 		DontDestroyOnLoad(transform.gameObject);
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Screen.SetResolution(480,800, true); 
 		
 		Application.targetFrameRate = 800;

@@ -225,6 +225,11 @@ namespace UnityEngine
 		}
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public class WaitForSeconds
 	{
 		public readonly float seconds;
